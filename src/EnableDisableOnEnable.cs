@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class EnableDisableOnEnable : MonoBehaviour {
+    public GameObject[] objectsToBeEnabled;
+    public GameObject[] objectsToBeDisabled;
+    /// <summary>
+    /// Enabling runs before disabling, so an object placed in both lists ends up inactive.
+    /// </summary>
+    void OnEnable()
+    {
+        foreach (GameObject gameObj in objectsToBeEnabled)
+            gameObj.SetActive(true);
+        foreach (GameObject gameObj in objectsToBeDisabled)
+            gameObj.SetActive(false);
+    }
+
+
+}
