@@ -13,6 +13,8 @@ public class PlayerHealth : MonoBehaviour
 
     public bool playerDead = false;
 
+    bool loopingStopCheck = false;
+
 
 
     // Use this for initialization
@@ -29,15 +31,15 @@ public class PlayerHealth : MonoBehaviour
     {
 
 
-        // The first frame at zero plays the death clip; from the next frame on, PlayerDead runs
-        // every frame.
+        // The first frame at zero plays the death clip; the next frame runs PlayerDead once,
+        // guarded by `loopingStopCheck`.
         if (health <= 0)
         {
             if (!playerDead)
             {
                 PlayerDying();
             }
-            else
+            else if (loopingStopCheck == false)
                 PlayerDead();
         }
     }
@@ -53,6 +55,7 @@ public class PlayerHealth : MonoBehaviour
     {
         Player.GetComponent<AudioSource>().Stop();
         UIHelper.Instance.levelFailFunction();
+        loopingStopCheck = true;
     }
 
     public void TakeDamage(float amount)

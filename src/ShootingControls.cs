@@ -46,7 +46,7 @@ public class ShootingControls : MonoBehaviour
 			}
             else
             {
-				CrossHair.GetComponent<UnityEngine.UI.Image> ().color = Color.red;
+				CrossHair.GetComponent<UnityEngine.UI.Image> ().color = Color.white;
 			}
         }
 
