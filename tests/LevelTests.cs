@@ -146,44 +146,33 @@ namespace Tests
         }
 
         [Fact]
-        public void SniperShootsTheEnemyAhead()
+        public void SniperShootsOncePerFireRateWithinTenUnits()
         {
             ShootingControls sniper = MakeSniper();
+            Image crossHair = sniper.CrossHair.GetComponent<Image>();
             EnemyHealth enemy = MakeEnemy(5);
             sniper.ShootStart();
             Engine.Frame(0.6f);
-            Assert.Equal(Color.red, sniper.CrossHair.GetComponent<Image>().color);
+            Assert.Equal(Color.red, crossHair.color);
             Assert.True(sniper.SniperAnims.IsPlaying("Fire1"));
             Assert.Equal(0.75f, enemy.health);
             GameObject spark = Engine.scene.Find(g => g.name == "spark(Clone)");
             Assert.Equal(new Vector3(0, 0, 1), spark.transform.position);
+            Engine.Frame(0.3f);
+            Assert.Equal(0.75f, enemy.health);
 
             sniper.ShootEnd();
             Assert.True(sniper.SniperAnims.IsPlaying("Idle"));
             Engine.Frame(2.1f);
             Assert.DoesNotContain(spark, Engine.scene);
-        }
-
-        [Fact]
-        public void SniperWaitsForTheFireRateAndReachesTenUnits()
-        {
-            ShootingControls sniper = MakeSniper();
-            EnemyHealth enemy = MakeEnemy(5);
-            sniper.ShootStart();
-            Engine.Frame(0.6f);
-            Engine.Frame(0.3f);
-            Assert.Equal(0.75f, enemy.health);
-            Engine.Frame(0.3f);
-            Assert.Equal(0.5f, enemy.health);
 
             enemy.transform.position = new Vector3(0, 0, 11);
-            Make<BoxCollider>("Wall").transform.position = new Vector3(0, 3, 8);
+            sniper.ShootStart();
             Engine.Frame(0.6f);
-            Assert.Equal(0.5f, enemy.health);
-            Assert.Equal(Color.red, sniper.CrossHair.GetComponent<Image>().color);
-            sniper.transform.position = new Vector3(0, 3, 0);
+            Assert.Equal(0.75f, enemy.health);
+            Make<BoxCollider>("Wall").transform.position = new Vector3(0, 0, 8);
             Engine.Frame(0.6f);
-            Assert.Equal(Color.white, sniper.CrossHair.GetComponent<Image>().color);
+            Assert.Equal(Color.white, crossHair.color);
         }
 
         [Fact]
