@@ -20,7 +20,7 @@ namespace Tests
         [Fact]
         public void LevelCompletesOnceWhenTheKillsAreDone()
         {
-            UIHelper ui = MakeUI();
+            UIHelper ui = Program.MakeUI();
             Make<LevelComplete>().EnemiesToBeDead = 1;
             Constants.levelNumber = 1;
             PlayerPrefs.SetInt(LevelSelection.PlayerPrefsLevelsUnLocked, 1);
@@ -41,7 +41,7 @@ namespace Tests
         [Fact]
         public void ReplayingALowerLevelUnlocksNothing()
         {
-            UIHelper ui = MakeUI();
+            UIHelper ui = Program.MakeUI();
             Engine.Frame(0.1f);
             Constants.levelNumber = 2;
             PlayerPrefs.SetInt(LevelSelection.PlayerPrefsLevelsUnLocked, 3);
@@ -52,7 +52,7 @@ namespace Tests
         [Fact]
         public void CountDownShowsTheTimeThenFailsOnce()
         {
-            UIHelper ui = MakeUI();
+            UIHelper ui = Program.MakeUI();
             CountDown countDown = Make<CountDown>();
             countDown.textObj = countDown.gameObject.AddComponent<Text>();
             countDown.timer = 125.9f;
@@ -70,7 +70,7 @@ namespace Tests
         [Fact]
         public void PlayerDeathFailsTheLevelOnce()
         {
-            UIHelper ui = MakeUI();
+            UIHelper ui = Program.MakeUI();
             PlayerHealth player = Make<PlayerHealth>();
             player.Player = player.gameObject;
             player.gameObject.AddComponent<AudioSource>();
@@ -95,24 +95,10 @@ namespace Tests
             Assert.Equal(1, ads.interstitials);
         }
 
-        static EnemyHealth MakeEnemy(float z)
-        {
-            EnemyHealth enemy = Make<EnemyHealth>("Enemy");
-            enemy.transform.position = new Vector3(0, 0, z);
-            enemy.gameObject.AddComponent<BoxCollider>();
-            enemy.gameObject.AddComponent<AudioSource>();
-            enemy.gameObject.AddComponent<Animation>();
-            enemy.health = 1;
-            enemy.damageFactor = 0.25f;
-            enemy.deathClip = new AudioClip { name = "groan" };
-            enemy.EnemyHealthBar = new GameObject("bar");
-            return enemy;
-        }
-
         [Fact]
         public void EnemyDiesOnceAndIsGoneTwoSecondsLater()
         {
-            EnemyHealth enemy = MakeEnemy(5);
+            EnemyHealth enemy = Program.MakeEnemy(5);
             Engine.Frame(0.1f);
             for (int i = 0; i < 4; i++)
                 enemy.TakeDamage();
@@ -120,7 +106,7 @@ namespace Tests
             Assert.Equal(0, enemy.EnemyHealthBar.transform.localScale.x);
 
             Engine.Frame(0.5f);
-            Assert.Contains("Playing groan", log.ToString());
+            Assert.Contains("Playing enemy death", log.ToString());
             Assert.True(enemy.GetComponent<Animation>().IsPlaying("run"));
             Engine.Frame(0.5f);
             Assert.False(enemy.GetComponent<BoxCollider>().enabled);
@@ -132,31 +118,18 @@ namespace Tests
             Assert.DoesNotContain(enemy.gameObject, Engine.scene);
         }
 
-        static ShootingControls MakeSniper()
-        {
-            ShootingControls sniper = Make<ShootingControls>();
-            sniper.MainCameraRayCast = sniper.gameObject;
-            sniper.CrossHair = Make<Image>().gameObject;
-            sniper.SniperAnims = sniper.gameObject.AddComponent<Animation>();
-            sniper.FirePoint = new GameObject("fire point");
-            sniper.FirePoint.transform.position = new Vector3(0, 0, 1);
-            sniper.FireSpark = new GameObject("spark");
-            sniper.fireRate = 0.5f;
-            return sniper;
-        }
-
         [Fact]
         public void SniperShootsOncePerFireRateWithinTenUnits()
         {
-            ShootingControls sniper = MakeSniper();
+            ShootingControls sniper = Program.MakeSniper();
             Image crossHair = sniper.CrossHair.GetComponent<Image>();
-            EnemyHealth enemy = MakeEnemy(5);
+            EnemyHealth enemy = Program.MakeEnemy(5);
             sniper.ShootStart();
             Engine.Frame(0.6f);
             Assert.Equal(Color.red, crossHair.color);
             Assert.True(sniper.SniperAnims.IsPlaying("Fire1"));
             Assert.Equal(0.75f, enemy.health);
-            GameObject spark = Engine.scene.Find(g => g.name == "spark(Clone)");
+            GameObject spark = Engine.scene.Find(g => g.name == "Fire Spark(Clone)");
             Assert.Equal(new Vector3(0, 0, 1), spark.transform.position);
             Engine.Frame(0.3f);
             Assert.Equal(0.75f, enemy.health);

@@ -71,8 +71,8 @@ namespace Tests
         [Fact]
         public void MenuActionsPlayTheClick()
         {
-            UIHelper ui = MakeUI();
-            GameObject panel = Hidden("panel");
+            UIHelper ui = Program.MakeUI();
+            GameObject panel = Program.Hidden("panel");
             ui.openUrl("https://example.com/game");
             ui.setObjectActive(panel);
             Assert.True(panel.activeSelf);
@@ -85,14 +85,14 @@ namespace Tests
             ui.gameExit();
             Assert.Contains("Opening https://example.com/game", log.ToString());
             Assert.Contains("Quitting", log.ToString());
-            Assert.Equal(6, Regex.Matches(log.ToString(), "Playing click").Count);
+            Assert.Equal(6, Regex.Matches(log.ToString(), "Playing button click").Count);
         }
 
         [Fact]
         public void PauseResumeAndRetry()
         {
             Application.LoadLevel(4);
-            UIHelper ui = MakeUI();
+            UIHelper ui = Program.MakeUI();
             ui.stopFunction();
             Assert.Equal(0, Time.timeScale);
             ui.resumeFunction();
@@ -110,10 +110,10 @@ namespace Tests
         public void EscapeInTheMenuOpensTheExitPopup()
         {
             Application.LoadLevel(1);
-            UIHelper ui = MakeUI();
+            UIHelper ui = Program.MakeUI();
             Engine.Frame(0.1f, KeyCode.Escape);
             Assert.True(ui.exitPopUp.activeSelf);
-            Assert.Contains("Playing click", log.ToString());
+            Assert.Contains("Playing button click", log.ToString());
             Assert.Contains("Playing popup", log.ToString());
             Assert.Equal(1, ads.interstitials);
         }
@@ -122,7 +122,7 @@ namespace Tests
         public void EscapeOutsideTheMenuDoesNothing()
         {
             Application.LoadLevel(2);
-            UIHelper ui = MakeUI();
+            UIHelper ui = Program.MakeUI();
             Engine.Frame(0.1f, KeyCode.Escape);
             Assert.False(ui.exitPopUp.activeSelf);
             Assert.Equal(0, ads.interstitials);
@@ -131,7 +131,7 @@ namespace Tests
         [Fact]
         public void FadeInFadesFromHalfThenToClear()
         {
-            MakeUI().fadein();
+            Program.MakeUI().fadein();
             Assert.Contains("Camera fade from 0.5 over 1 s", log.ToString());
             Assert.Contains("Camera fade to 0 over 1 s", log.ToString());
             Assert.Equal(0, iTween.cameraFade.color.a);

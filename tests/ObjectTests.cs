@@ -10,10 +10,10 @@ namespace Tests
         public void PlayerGetsIntoTheCarAndOutAgain()
         {
             CarInTrigger trigger = Make<CarInTrigger>();
-            GameObject button = trigger.carInOutButton = Hidden("car button"), car = trigger.Car = new GameObject("car");
+            GameObject button = trigger.carInOutButton = Program.Hidden("car button"), car = trigger.Car = new GameObject("car");
             GameObject character = trigger.Character = new GameObject("character");
             GameObject[] onFoot = { trigger.characterContorls = new GameObject("on foot"), trigger.CharacterCamera = new GameObject("eyes"), character };
-            GameObject[] inCar = { trigger.carControls = Hidden("wheel"), trigger.CarCamera = Hidden("car camera") };
+            GameObject[] inCar = { trigger.carControls = Program.Hidden("wheel"), trigger.CarCamera = Program.Hidden("car camera") };
             Engine.Frame(0.1f);
             trigger.gameObject.SendMessage("OnTriggerEnter", Make<BoxCollider>("Enemy"));
             Assert.False(button.activeSelf);
@@ -49,7 +49,7 @@ namespace Tests
         }
 
         // a is to be enabled, b disabled, and c stands in both lists.
-        GameObject a = Hidden("a"), b = new GameObject("b"), c = new GameObject("c");
+        GameObject a = Program.Hidden("a"), b = new GameObject("b"), c = new GameObject("c");
 
         void Reset()
         {
@@ -105,7 +105,7 @@ namespace Tests
             delayed.objectToDisable = new[] { b, c };
             GenericCoRoutine routine = Make<GenericCoRoutine>();
             routine.waitTime = 2;
-            GameObject d = Hidden("d"), e = new GameObject("e");
+            GameObject d = Program.Hidden("d"), e = new GameObject("e");
             routine.ObjectToBeActivated = new[] { d };
             routine.ObjectToBeDeactivated = new[] { e };
             Engine.Frame(0.5f);

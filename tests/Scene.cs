@@ -29,25 +29,5 @@ namespace Tests
         {
             return new GameObject(typeof(T).Name) { tag = tag }.AddComponent<T>();
         }
-
-        // The level's UIHelper, with its click and popup sounds and its popups hidden.
-        protected static UIHelper MakeUI()
-        {
-            UIHelper ui = Make<UIHelper>();
-            ui.audioSource = ui.gameObject.AddComponent<AudioSource>();
-            ui.btnClick = new AudioClip { name = "click" };
-            ui.popUp = new AudioClip { name = "popup" };
-            ui.exitPopUp = Hidden("exit");
-            ui.successPopUp = Hidden("success");
-            ui.failPopUp = Hidden("fail");
-            return ui;
-        }
-
-        protected static GameObject Hidden(string name)
-        {
-            GameObject g = new GameObject(name);
-            g.SetActive(false);
-            return g;
-        }
     }
 }
