@@ -110,6 +110,7 @@ namespace Tests
             Assert.True(enemy.GetComponent<Animation>().IsPlaying("run"));
             Engine.Frame(0.5f);
             Assert.False(enemy.GetComponent<BoxCollider>().enabled);
+            Assert.Contains("Audio stopped on Enemy", log.ToString());
             Engine.Frame(1.0f);
             Engine.Frame(0.4f);
             Assert.Contains(enemy.gameObject, Engine.scene);
