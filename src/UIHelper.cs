@@ -96,7 +96,8 @@ public class UIHelper : MonoBehaviour
     public void retryFunction()
     {
         Constants.enemyDeadCount = 0;
-        // The static enemy count survives a scene reload, so it is reset first.
+        Time.timeScale = 1;
+        // The static enemy count and the time scale survive a scene reload, so they are reset first.
         Application.LoadLevel(Application.loadedLevel);
     }
 

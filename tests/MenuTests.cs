@@ -100,8 +100,10 @@ namespace Tests
             Assert.Equal(1, ads.interstitials);
 
             Constants.enemyDeadCount = 2;
+            ui.stopFunction();
             ui.retryFunction();
             Assert.Equal(0, Constants.enemyDeadCount);
+            Assert.Equal(1, Time.timeScale);
             Assert.Equal(4, Application.loadedLevel);
             Assert.Empty(Engine.scene);
         }
