@@ -58,9 +58,9 @@ public class ShootingControls : MonoBehaviour
         if (isFiring && timer > fireRate)
         {
 			SniperAnims.Play("Fire1");
-            GameObject prefab = Instantiate(FireSpark, FirePoint.transform.position, FirePoint.transform.rotation) as GameObject;
+            GameObject spark = Instantiate(FireSpark, FirePoint.transform.position, FirePoint.transform.rotation) as GameObject;
             // The spark effect is removed after 2 seconds.
-            Destroy(prefab, 2);
+            Destroy(spark, 2);
             timer = 0;
 
 
